@@ -34,6 +34,7 @@ namespace Plugin.Extension.Tests
             var error = new InvalidOperationException("shift closed");
             var lines = TerminalLog(new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(), log =>
             {
+                log.Fatal(error, "Order {Id} lost", 302);
                 log.Error(error, "Order {Id} lost", 303);
                 log.Error("Order {Id} lost", 304);
                 log.Information("Shift opened");
@@ -43,6 +44,7 @@ namespace Plugin.Extension.Tests
 
             Assert.Equal(new[]
             {
+                "ERROR Order 302 lost " + error,
                 "ERROR Order 303 lost " + error,
                 "ERROR Order 304 lost",
                 "INFO Shift opened",

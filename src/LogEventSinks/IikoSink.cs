@@ -19,11 +19,11 @@ namespace Plugin.Extension.LogEventSinks
             // The template is rendered here because the terminal log takes plain strings, not
             // structured properties.
             var message = logEvent.RenderMessage(_formatProvider);
-            // Only Error carries the exception across. Fatal, Warning, Debug and Verbose all land
-            // in the else branch as warnings, and the exception of any non-Error event is dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal carry the exception across. Warning, Debug and Verbose land in the
+            // else branch as warnings, and the exception of any event below Error is dropped.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
                 PluginContext.Log.Error(message, logEvent.Exception);
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 PluginContext.Log.Error(message);
             else if (logEvent.Level == LogEventLevel.Information)
                 PluginContext.Log.Info(message);
